@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using OutPS;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace OutPS.Tests
+{
+    /// <summary>
+    /// frmMain をテストのスレッドで開き、そのコントロールを名前で操作する。
+    /// 作業フォルダは毎回新しい一時フォルダにするので、Info.xml はテストごとに別になる。
+    /// </summary>
+    public abstract class FormDriver : IDisposable
+    {
+        protected readonly string WorkDir;
+        private readonly string m_oldDir = Directory.GetCurrentDirectory();
+        protected frmMain Form;
+
+        protected FormDriver()
+        {
+            WorkDir = Path.Combine(Path.GetTempPath(), "outps-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(WorkDir);
+            Directory.SetCurrentDirectory(WorkDir);
+        }
+
+        /// <summary>Main と同じく frmMain を作って表示する（frmMain_Load が走る）</summary>
+        protected frmMain Open()
+        {
+            Form = new frmMain();
+            Form.Show();
+            Application.DoEvents();
+            return Form;
+        }
+
+        /// <summary>フォームを閉じる（frmMain_FormClosing が走る）</summary>
+        protected void Close()
+        {
+            Form.Close();
+            Form.Dispose();
+            Form = null;
+        }
+
+        protected T Get<T>(string name) where T : class
+        {
+            return typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(Form) as T;
+        }
+
+        protected string Text(string name)
+        {
+            object c = typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+            return c is ToolStripItem ? ((ToolStripItem)c).Text : ((Control)c).Text;
+        }
+
+        protected void SetText(string name, string text)
+        {
+            Get<Control>(name).Text = text;
+        }
+
+        protected void Check(string name, bool value)
+        {
+            Get<CheckBox>(name).Checked = value;
+        }
+
+        /// <summary>ボタンを押し、その間に出たメッセージボックスの本文を返す</summary>
+        protected List<string> Click(string button, params DialogResult[] answers)
+        {
+            using (Dialogs dialogs = new Dialogs(answers))
+            {
+                Get<Button>(button).PerformClick();
+                Application.DoEvents();
+                return dialogs.Texts;
+            }
+        }
+
+        public virtual void Dispose()
+        {
+            if (Form != null)
+            {
+                Close();
+            }
+            Directory.SetCurrentDirectory(m_oldDir);
+            try { Directory.Delete(WorkDir, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// Mono ではメッセージボックスも Application.OpenForms の Form になる。
+    /// モーダルループの中で動く Timer がその本文を読み、決めた順に答える（足りなければ OK）。
+    /// </summary>
+    public sealed class Dialogs : IDisposable
+    {
+        public readonly List<string> Texts = new List<string>();
+        private readonly Queue<DialogResult> m_answers;
+        private readonly Timer m_timer = new Timer();
+
+        public Dialogs(params DialogResult[] answers)
+        {
+            m_answers = new Queue<DialogResult>(answers);
+            m_timer.Interval = 50;
+            m_timer.Tick += Answer;
+            m_timer.Start();
+        }
+
+        private void Answer(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (text != null)
+                {
+                    Texts.Add((string)text.GetValue(f));
+                    f.DialogResult = m_answers.Count > 0 ? m_answers.Dequeue() : DialogResult.OK;
+                    return;
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            m_timer.Dispose();
+        }
+    }
+}
