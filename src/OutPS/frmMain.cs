@@ -880,9 +880,11 @@ namespace OutPS
                                   row.Cells[3].Value, row.Cells[4].Value);
                 // The uncommitted new-row placeholder cannot be removed. InitDataGridView turns
                 // off AllowUserToAddRows, so no such row is normally present.
+                // The bound row is deleted from the grid's DataTable. Rows.Remove on a bound grid
+                // leaves the DataTable as it is and drops another row under Mono.
                 if (!row.IsNewRow)
                 {
-                    dgvMoto.Rows.Remove(row);
+                    ((DataRowView)row.DataBoundItem).Delete();
                 }
             }
             // The counters are recomputed from both grids, so the sum always equals the rows from
