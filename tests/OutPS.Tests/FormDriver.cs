@@ -44,6 +44,30 @@ namespace OutPS.Tests
             Form = null;
         }
 
+        /// <summary>stubs/start-db.sh が用意する接続先を入力する</summary>
+        protected void Login()
+        {
+            SetText("txtConUserID", "outps");
+            SetText("txtConPassword", "outps");
+            SetText("txtConHost", "localhost/orcl");
+        }
+
+        /// <summary>グリッドの各行を「名称|コ|TYPE|作成日|更新日」の形で返す</summary>
+        protected List<string> Rows(string grid)
+        {
+            List<string> rows = new List<string>();
+            foreach (DataGridViewRow row in Get<DataGridView>(grid).Rows)
+            {
+                List<string> cells = new List<string>();
+                foreach (DataGridViewCell cell in row.Cells)
+                {
+                    cells.Add(Convert.ToString(cell.Value));
+                }
+                rows.Add(string.Join("|", cells));
+            }
+            return rows;
+        }
+
         protected T Get<T>(string name) where T : class
         {
             return typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)
