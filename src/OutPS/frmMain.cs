@@ -29,9 +29,9 @@ namespace OutPS
         /// Changing them makes earlier saved passwords unreadable.
         /// </summary>
         private byte[] m_keyI = new byte[]{
-			(byte)0x00,(byte)0x00,(byte)0x00,(byte)0x00,(byte)0x00,(byte)0x00,(byte)0x00,(byte)0x00};
+			(byte)0x4F,(byte)0x75,(byte)0x74,(byte)0x50,(byte)0x53,(byte)0x2D,(byte)0x49,(byte)0x56};
         private byte[] m_keyII = new byte[]{
-			(byte)0x00,(byte)0x00,(byte)0x00,(byte)0x00,(byte)0x00,(byte)0x00,(byte)0x00,(byte)0x00};
+			(byte)0x3A,(byte)0x91,(byte)0x5C,(byte)0xE7,(byte)0x28,(byte)0xB4,(byte)0x6D,(byte)0x1F};
 
         /// <summary>
         /// メイン処理設定
