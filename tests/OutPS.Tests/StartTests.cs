@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Windows.Forms;
 using ConfigInfo;
 using Xunit;
 
@@ -18,6 +19,8 @@ namespace OutPS.Tests
 
             Assert.Equal("outps", Text("txtConUserID"));
             Assert.Equal("localhost/orcl", Text("txtConHost"));
+            // 出力オプションがどちらも保存されていなければ、1つ目を選ぶ
+            Assert.True(Get<RadioButton>("rdOut1").Checked);
             Assert.Equal("接続なし", Text("StripStatusConnect"));
             Assert.Equal("0", Text("StripStatusInSrc"));
             Assert.Equal("0", Text("StripStatusOutSrc"));
