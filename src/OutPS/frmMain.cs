@@ -797,9 +797,18 @@ namespace OutPS
             {
                 this.Cursor = Cursors.WaitCursor;
                 this.btnOutOpen.Enabled = false;
-                // Process.Start on a folder path opens it in Explorer. An empty or invalid path
-                // ends up in the catch below.
-                System.Diagnostics.Process.Start(this.txtOutPath.Text);
+                // Process.Start on a folder path opens it in Explorer. Mono's Process.Start does not
+                // hand a folder on to xdg-open, so on Unix an existing folder goes to xdg-open
+                // directly. An empty or invalid path ends up in the catch below.
+                if (Environment.OSVersion.Platform == PlatformID.Unix &&
+                    System.IO.Directory.Exists(this.txtOutPath.Text))
+                {
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + this.txtOutPath.Text + "\"");
+                }
+                else
+                {
+                    System.Diagnostics.Process.Start(this.txtOutPath.Text);
+                }
             }
             catch (Exception err)
             {
