@@ -93,8 +93,15 @@ namespace OutPS.Tests
         /// <summary>ボタンを押し、その間に出たメッセージボックスの本文を返す</summary>
         protected List<string> Click(string button, params DialogResult[] answers)
         {
+            return Click(button, null, answers);
+        }
+
+        /// <summary>ボタンを押し、フォルダの参照ダイアログでは folder を選ぶ（null なら取り消す）</summary>
+        protected List<string> Click(string button, string folder, params DialogResult[] answers)
+        {
             using (Dialogs dialogs = new Dialogs(answers))
             {
+                dialogs.Folder = folder;
                 Get<Button>(button).PerformClick();
                 Application.DoEvents();
                 return dialogs.Texts;
@@ -130,10 +137,20 @@ namespace OutPS.Tests
             m_timer.Start();
         }
 
+        /// <summary>フォルダの参照ダイアログで選ぶフォルダ</summary>
+        public string Folder;
+
         private void Answer(object sender, EventArgs e)
         {
             foreach (Form f in Application.OpenForms)
             {
+                FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (owner != null && owner.GetValue(f) is FolderBrowserDialog)
+                {
+                    ((FolderBrowserDialog)owner.GetValue(f)).SelectedPath = Folder;
+                    f.DialogResult = Folder == null ? DialogResult.Cancel : DialogResult.OK;
+                    return;
+                }
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (text != null)
                 {
