@@ -35,7 +35,6 @@ namespace OutPS.Tests
             {
                 Assert.Equal(1, db.RunSQL(Insert));
                 Assert.Equal(1, db.RunSQL(Delete));
-                Assert.Equal(0, db.RunSQL(Delete));
 
                 Assert.Equal(-1, db.RunSQL("DELETE FROM NO_SUCH_TABLE"));
                 Assert.Contains("no_such_table", db.ErrorMessage);

@@ -28,12 +28,11 @@ namespace OutPS.Tests
         }
 
         /// <summary>Main と同じく frmMain を作って表示する（frmMain_Load が走る）</summary>
-        protected frmMain Open()
+        protected void Open()
         {
             Form = new frmMain();
             Form.Show();
             Application.DoEvents();
-            return Form;
         }
 
         /// <summary>フォームを閉じる（frmMain_FormClosing が走る）</summary>
@@ -76,7 +75,7 @@ namespace OutPS.Tests
 
         protected string Text(string name)
         {
-            object c = typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+            object c = Get<object>(name);
             return c is ToolStripItem ? ((ToolStripItem)c).Text : ((Control)c).Text;
         }
 
