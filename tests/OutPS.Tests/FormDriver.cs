@@ -113,6 +113,10 @@ namespace OutPS.Tests
             {
                 Close();
             }
+            // フォームのフォントをここで後始末させる。終了時の後始末に残すと、Mono の
+            // libgdiplus が終了処理中に二重解放で落ちることがある
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Directory.SetCurrentDirectory(m_oldDir);
             try { Directory.Delete(WorkDir, true); } catch (IOException) { }
         }

@@ -1,4 +1,3 @@
-using System.Reflection;
 using ConfigInfo;
 using calviNo;
 using Xunit;
@@ -7,30 +6,6 @@ namespace OutPS.Tests
 {
     public class PartsTests
     {
-        private static byte[] Key(string name)
-        {
-            using (frmMain form = new frmMain())
-            {
-                return (byte[])typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)
-                    .GetValue(form);
-            }
-        }
-
-        [Fact]
-        public void Cryptogram_RoundTripWithProgramKeys()
-        {
-            byte[] keyI = Key("m_keyI");
-            byte[] keyII = Key("m_keyII");
-            string secret;
-            Assert.True(dravivoCryptogram.CreateCryptogram("パス word;1", keyI, keyII, out secret));
-            Assert.Matches("^([0-9]{3})+$", secret);
-            Assert.DoesNotContain("word", secret);
-
-            string plain;
-            Assert.True(dravivoCryptogram.AnalyzeCryptogram(secret, keyI, keyII, out plain));
-            Assert.Equal("パス word;1", plain);
-        }
-
         [Fact]
         public void ConvertPath_JoinsWithOneSeparator()
         {

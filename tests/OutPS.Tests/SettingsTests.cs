@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using calviNo;
 using Xunit;
 
 namespace OutPS.Tests
@@ -77,6 +78,22 @@ namespace OutPS.Tests
             Assert.DoesNotContain("<g_ConPassword>", File.ReadAllText(Path.Combine(WorkDir, "Info.xml")));
             Open();
             Assert.Equal("", Text("txtConPassword"));
+        }
+
+        [Fact]
+        public void Cryptogram_RoundTripWithProgramKeys()
+        {
+            Open();
+            byte[] keyI = Get<byte[]>("m_keyI");
+            byte[] keyII = Get<byte[]>("m_keyII");
+            string secret;
+            Assert.True(dravivoCryptogram.CreateCryptogram("パス word;1", keyI, keyII, out secret));
+            Assert.Matches("^([0-9]{3})+$", secret);
+            Assert.DoesNotContain("word", secret);
+
+            string plain;
+            Assert.True(dravivoCryptogram.AnalyzeCryptogram(secret, keyI, keyII, out plain));
+            Assert.Equal("パス word;1", plain);
         }
     }
 }
