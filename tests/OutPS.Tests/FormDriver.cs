@@ -67,6 +67,17 @@ namespace OutPS.Tests
             return rows;
         }
 
+        /// <summary>グリッドの選択を、指定の行だけにする</summary>
+        protected void Select(string grid, params int[] rows)
+        {
+            DataGridView dgv = Get<DataGridView>(grid);
+            dgv.ClearSelection();
+            foreach (int row in rows)
+            {
+                dgv.Rows[row].Selected = true;
+            }
+        }
+
         protected T Get<T>(string name) where T : class
         {
             return typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)

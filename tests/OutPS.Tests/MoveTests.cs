@@ -6,16 +6,6 @@ namespace OutPS.Tests
 {
     public class MoveTests : FormDriver
     {
-        private void Select(string grid, params int[] rows)
-        {
-            DataGridView dgv = Get<DataGridView>(grid);
-            dgv.ClearSelection();
-            foreach (int row in rows)
-            {
-                dgv.Rows[row].Selected = true;
-            }
-        }
-
         private void DoubleClick(string grid, int row)
         {
             Select(grid, row);

@@ -23,12 +23,7 @@ namespace OutPS.Tests
         {
             Login();
             Click("btnExecSource");
-            DataGridView dgv = Get<DataGridView>("dgvShowData");
-            dgv.ClearSelection();
-            foreach (int row in rows)
-            {
-                dgv.Rows[row].Selected = true;
-            }
+            Select("dgvShowData", rows);
             Click("btnSend");
         }
 

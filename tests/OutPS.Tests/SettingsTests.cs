@@ -25,10 +25,7 @@ namespace OutPS.Tests
             SetText("txtOutFileName", "all.sql");
             Get<RadioButton>("rdOut2").Checked = true;
             Click("btnExecSource");
-            DataGridView dgv = Get<DataGridView>("dgvShowData");
-            dgv.ClearSelection();
-            dgv.Rows[1].Selected = true;
-            dgv.Rows[2].Selected = true;
+            Select("dgvShowData", 1, 2);
             Click("btnSend");
             Close();
 
