@@ -189,8 +189,10 @@ namespace calviNo
                             //復号ストリームからの読み込みを設定
                             using (StreamReader sr = new StreamReader(cs))
                             {
-                                //テキスト判定
-                                pOut = sr.ReadLine();
+                                //テキスト判定（暗号化の WriteLine が付けた最後の改行だけを除き、途中の改行は残す）
+                                pOut = sr.ReadToEnd();
+                                pOut = pOut.EndsWith("\r\n") ? pOut.Remove(pOut.Length - 2)
+                                    : pOut.EndsWith("\n") ? pOut.Remove(pOut.Length - 1) : pOut;
 
                                 //Reader
                                 sr.Close();

@@ -91,6 +91,11 @@ namespace OutPS.Tests
             string plain;
             Assert.True(dravivoCryptogram.AnalyzeCryptogram(secret, keyI, keyII, out plain));
             Assert.Equal("パス word;1", plain);
+
+            // 途中や最後の改行も失われない
+            Assert.True(dravivoCryptogram.CreateCryptogram("1行目\n2行目\r\n", keyI, keyII, out secret));
+            Assert.True(dravivoCryptogram.AnalyzeCryptogram(secret, keyI, keyII, out plain));
+            Assert.Equal("1行目\n2行目\r\n", plain);
         }
     }
 }
