@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.Common;
 using System.Data.OracleClient;
 
 
@@ -47,8 +48,12 @@ namespace DorroLia
         {
             bool Result = false;
 
-            string connect = string.Format("User Id={0}; Password={1}; Data Source={2}",
-                pUserID, pPassword, pHost);
+            //区切り文字を含む値も壊れないよう、ビルダーで接続文字列を組み立てる
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
+            builder["User Id"] = pUserID;
+            builder["Password"] = pPassword;
+            builder["Data Source"] = pHost;
+            string connect = builder.ConnectionString;
 
             try
             {
@@ -101,6 +106,11 @@ namespace DorroLia
             m_command.CommandText = SQLText;
             try
             {
+                //同じ名前の前回の結果に行を足さないよう、先に空にする
+                if (m_ds.Tables.Contains(SQLName))
+                {
+                    m_ds.Tables[SQLName].Clear();
+                }
                 //SQLの実行
                 Result = m_adapter.Fill(m_ds, SQLName);
                 dt = m_ds.Tables[SQLName];

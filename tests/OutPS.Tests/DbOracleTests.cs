@@ -46,6 +46,24 @@ namespace OutPS.Tests
         }
 
         [Fact]
+        public void OpenSnapShot_SameNameAgainHoldsOnlyTheNewRows()
+        {
+            DbOracle db = Connect();
+            try
+            {
+                DataTable dt = null;
+                db.OpenSnapShot(ref dt, "SELECT OBJECT_NAME FROM USER_OBJECTS", "UserObjects", 0L);
+                Assert.Equal(1, db.OpenSnapShot(ref dt,
+                    "SELECT OBJECT_NAME FROM USER_OBJECTS WHERE OBJECT_TYPE = 'FUNCTION'", "UserObjects", 0L));
+                Assert.Equal("GET_TAX", Assert.Single(dt.Select())[0]);
+            }
+            finally
+            {
+                db.DisConnectDatabase();
+            }
+        }
+
+        [Fact]
         public void SelectTrans_RollbackUndoesAndCommitKeeps()
         {
             DbOracle db = Connect();
