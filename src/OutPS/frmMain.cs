@@ -348,6 +348,8 @@ namespace OutPS
             }
             finally
             {
+                // A run that stopped with an exception must not leave its connection open.
+                CloseDatabase();
                 this.toolStripProgressBar.Value = 0;
                 this.toolStripProgressBar.Visible = false;
                 this.Cursor = oldCursor;
@@ -394,7 +396,7 @@ namespace OutPS
             // Every run writes into a new subfolder named after the current time under the chosen
             // path. For example, <path>\20240102030405.
             string outPath = calviNo.calviNo.ConvertPath(
-                this.txtOutPath.Text, DateTime.Now.ToString("yyyyMMddhhmmss"));
+                this.txtOutPath.Text, DateTime.Now.ToString("yyyyMMddHHmmss"));
             toolStripProgressBar.Maximum = this.dgvOutData.Rows.Count;
 			for (int i = 0; i < this.dgvOutData.Rows.Count; i++)
             {
@@ -433,7 +435,7 @@ namespace OutPS
             StringBuilder sb = new StringBuilder();
             DataTable dt = new DataTable();
             string outPath = calviNo.calviNo.ConvertPath(
-                this.txtOutPath.Text, DateTime.Now.ToString("yyyyMMddhhmmss"));
+                this.txtOutPath.Text, DateTime.Now.ToString("yyyyMMddHHmmss"));
             // フォルダ作成
             System.IO.Directory.CreateDirectory(outPath);
             toolStripProgressBar.Maximum = this.dgvOutData.Rows.Count;

@@ -91,13 +91,15 @@ namespace OutPS.Tests
             DateTime now = DateTime.Now;
             for (int i = 0; i < 5; i++)
             {
-                string folder = Path.Combine(outPath, now.AddSeconds(i).ToString("yyyyMMddhhmmss"));
+                string folder = Path.Combine(outPath, now.AddSeconds(i).ToString("yyyyMMddHHmmss"));
                 Directory.CreateDirectory(folder);
                 File.WriteAllText(Path.Combine(folder, "a.sql"), "old");
             }
 
             Assert.Equal(new[] { "ファイルが存在します。上書きしてよろしいですか？", "処理を中断しました。" },
                 Click("btnOut", DialogResult.Cancel));
+            // 中断しても接続は閉じられる
+            Assert.Equal("接続なし", Text("StripStatusConnect"));
             Assert.Equal(new[] { "ファイルが存在します。上書きしてよろしいですか？", "出力完了" },
                 Click("btnOut", DialogResult.OK));
 
