@@ -22,9 +22,7 @@ namespace OutPS.Tests
             DataTable dt = null;
             Assert.Equal(1, db.OpenSnapShot(ref dt,
                 "SELECT COUNT(*) FROM USER_OBJECTS WHERE OBJECT_NAME = 'TEST_TRN'", "Count", 0L));
-            long count = System.Convert.ToInt64(dt.Rows[0][0]);
-            dt.Clear();
-            return count;
+            return System.Convert.ToInt64(dt.Rows[0][0]);
         }
 
         [Fact]
