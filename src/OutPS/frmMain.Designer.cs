@@ -601,7 +601,7 @@ namespace OutPS
             this.btnOutRefer.TabIndex = 7;
             this.btnOutRefer.Text = "参照";
             this.btnOutRefer.UseVisualStyleBackColor = true;
-            this.btnOutRefer.Click += new System.EventHandler(this.button4_Click);
+            this.btnOutRefer.Click += new System.EventHandler(this.btnOutRefer_Click);
             // 
             // txtOutPath
             // 

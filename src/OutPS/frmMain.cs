@@ -765,7 +765,7 @@ namespace OutPS
         /// <param name="">なし</param>
         /// <returns>なし</returns>
         /// <remarks>なし</remarks>
-        private void button4_Click(object sender, EventArgs e)
+        private void btnOutRefer_Click(object sender, EventArgs e)
         {
             // Browsing is blocked while a count or extraction command is running.
             if (!m_CommandCancelFlag)
