@@ -22,12 +22,9 @@ namespace DorroLia
             //処理結果
             bool Result = false;
 
-            //来た情報をまる受け
-            string connect = pConnection;
-
             try
             {
-                m_connection.ConnectionString = connect;
+                m_connection.ConnectionString = pConnection;
                 m_connection.Open();
                 m_adapter.SelectCommand = m_command;
                 m_command.Connection = m_connection;
@@ -135,18 +132,15 @@ namespace DorroLia
             //SQLの発行
             m_command.CommandText = SQLText;
 
-            using (DataSet ds = new DataSet())
+            try
             {
-                try
-                {
-                    //SQLの実行
-                    Result = m_command.ExecuteNonQuery();
-                }
-                catch (System.Exception ex)
-                {
-                    m_ErrorMessage = ex.Message;
-                    Result = -1;
-                }
+                //SQLの実行
+                Result = m_command.ExecuteNonQuery();
+            }
+            catch (System.Exception ex)
+            {
+                m_ErrorMessage = ex.Message;
+                Result = -1;
             }
 
             return Result;
@@ -159,8 +153,7 @@ namespace DorroLia
         {
             set
             {
-                cTrn status = value;
-                switch (status)
+                switch (value)
                 {
                     case cTrn.Begin:
                             m_tran = m_connection.BeginTransaction();
