@@ -9,7 +9,7 @@ namespace DorroLia
         {
             get { return m_ErrorMessage; }
         }
-        public string GetDatabasenName()
+        public string GetDatabaseName()
         {
             return null;
         }
