@@ -98,20 +98,20 @@ namespace calviNo
         public static bool CreateCryptogram(string pIn, byte[] pKey1, byte[] pKey2, out string pOut)
         {
             //暗号化プロシージャを使用して暗号化する
-            byte[] B1;
+            byte[] cipherBytes;
 
             //アウトプットを利用する
-            bool Pass =  CreateCryptogram(pIn, pKey1, pKey2, out B1);
+            bool Pass =  CreateCryptogram(pIn, pKey1, pKey2, out cipherBytes);
 
             StringBuilder sb = new StringBuilder();
 
             //置き換え処理
-            if (B1 != null)
+            if (cipherBytes != null)
             {
-                for (int i = 0; i < B1.Length; i++)
+                for (int i = 0; i < cipherBytes.Length; i++)
                 {
                     //書式化
-                    sb.AppendFormat("{0:000}", B1[i]);
+                    sb.AppendFormat("{0:000}", cipherBytes[i]);
                 }
             }
 
@@ -140,17 +140,7 @@ namespace calviNo
         /// <param name="pOut">暗号化された文字列</param>
         public static bool CreateCryptogram(string pIn, byte[] pKey, out string pOut)
         {
-
-            string pOutStr;
-
-            //Passを利用する
-            bool Pass = CreateCryptogram(pIn, pKey, pKey, out pOutStr);
-
-            //アウトプットを利用する
-            pOut = pOutStr;
-
-
-            return Pass;
+            return CreateCryptogram(pIn, pKey, pKey, out pOut);
         }
         #endregion
 
@@ -231,17 +221,17 @@ namespace calviNo
         {
             //3桁ずつの数字に分けて処理を行っている
             //現状の文字列をbyte型に変換をしてやる
-            byte[] B1 = new byte[pIn.Length / 3];
+            byte[] cipherBytes = new byte[pIn.Length / 3];
 
             //3桁毎に
-            for (int i = 0; i < B1.Length; i++)
+            for (int i = 0; i < cipherBytes.Length; i++)
             {
                 //byte型に変換する
-                B1[i] = Convert.ToByte(pIn.Substring(i * 3, 3));
+                cipherBytes[i] = Convert.ToByte(pIn.Substring(i * 3, 3));
             }
 
             //復号プロシージャへ引数を渡して復号する
-            return AnalyzeCryptogram(B1, pKey1, pKey2, out pOut);
+            return AnalyzeCryptogram(cipherBytes, pKey1, pKey2, out pOut);
         }
         #endregion
 
