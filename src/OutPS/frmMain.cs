@@ -29,9 +29,9 @@ namespace OutPS
         /// Changing them makes earlier saved passwords unreadable.
         /// </summary>
         private byte[] m_keyI = new byte[]{
-			(byte)0x4F,(byte)0x75,(byte)0x74,(byte)0x50,(byte)0x53,(byte)0x2D,(byte)0x49,(byte)0x56};
+			0x4F,0x75,0x74,0x50,0x53,0x2D,0x49,0x56};
         private byte[] m_keyII = new byte[]{
-			(byte)0x3A,(byte)0x91,(byte)0x5C,(byte)0xE7,(byte)0x28,(byte)0xB4,(byte)0x6D,(byte)0x1F};
+			0x3A,0x91,0x5C,0xE7,0x28,0xB4,0x6D,0x1F};
 
         /// <summary>
         /// メイン処理設定
@@ -298,10 +298,9 @@ namespace OutPS
                 // never touches the other grid's table.
                 dgvShowData.DataSource = dt.Copy();
                 InitDataGridView(ref dgvShowData);
-                DataTable dt2 = new DataTable();
                 // The output grid gets a copy with the same five columns, cleared of rows.
                 // MoveData needs a DataTable of that shape to add rows to.
-                dt2 = dt.Copy();
+                DataTable dt2 = dt.Copy();
                 dgvOutData.DataSource = dt2;
                 dt2.Clear();
                 InitDataGridView(ref dgvOutData);
@@ -367,13 +366,12 @@ namespace OutPS
         {
             if (!CheckOut(pModeName)) { return; }
 			if (!OpenDatabase()) { return; }
-            // The mode strings must equal the radio buttons' Name values, which are passed in from
-            // btnOut_Click.
-            if ("rdOut1" == pModeName)
+            // btnOut_Click passes in the chosen radio button's Name.
+            if (this.rdOut1.Name == pModeName)
             {
                 OutMode1();
             }
-            else if ("rdOut2" == pModeName)
+            else if (this.rdOut2.Name == pModeName)
             {
                 OutMode2();
             }
@@ -532,17 +530,17 @@ namespace OutPS
             // USER_SOURCE text starts with the object keyword, e.g. "PACKAGE BODY X", so the
             // prefix gives "CREATE OR REPLACE PACKAGE BODY X". The rows are joined with no
             // separator because each TEXT row carries its own line end.
-            StringBuilder CrLf = new StringBuilder();
+            StringBuilder sourceText = new StringBuilder();
 
-            CrLf.Append("CREATE OR REPLACE ");
+            sourceText.Append("CREATE OR REPLACE ");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                CrLf.AppendFormat("{0}", dt.Rows[i].ItemArray[0].ToString());
+                sourceText.Append(dt.Rows[i][0].ToString());
             }
 
             // The closing "/" line ends the PL/SQL block, so the scripts can be run back to back.
-            CrLf.Append("\n/\n\n");
-            return (CrLf.ToString());
+            sourceText.Append("\n/\n\n");
+            return sourceText.ToString();
         }
 
         /// <summary>
@@ -554,8 +552,6 @@ namespace OutPS
         /// <remarks></remarks>
         private bool SaveFile(string pBuff, string Path)
         {
-            bool ret = false;
-
             // An existing file is deleted only after the user confirms. Cancelling throws, so the
             // whole output run stops. With one file per object, files already written stay on
             // disk.
@@ -580,8 +576,7 @@ namespace OutPS
                 // write earlier.
                 sw.Close();
             }
-            ret = true;
-            return (ret);
+            return true;
         }
 
         /// <summary>
@@ -902,8 +897,7 @@ namespace OutPS
             // the last extraction.
             StripStatusInSrc.Text = dgvShowData.Rows.Count.ToString();
             StripStatusOutSrc.Text = dgvOutData.Rows.Count.ToString();
-            int icount = dgvShowData.Rows.Count + dgvOutData.Rows.Count;
-            StripStatusSum.Text = icount.ToString();
+            StripStatusSum.Text = (dgvShowData.Rows.Count + dgvOutData.Rows.Count).ToString();
         }
 
         /// <summary>
