@@ -122,7 +122,7 @@ namespace OutPS.Tests
 
             Assert.Equal(new[] { "出力完了" }, Click("btnOut"));
 
-            string folder = Assert.Single(Directory.GetDirectories(WorkDir));
+            string folder = RunFolder(WorkDir);
             Assert.Equal(new[] { "EMP_PKG_PACKAGE.sql", "LOG_MESSAGE_PROCEDURE.sql" },
                 Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
             Assert.Equal(Package + Environment.NewLine, File.ReadAllText(Path.Combine(folder, "EMP_PKG_PACKAGE.sql")));
